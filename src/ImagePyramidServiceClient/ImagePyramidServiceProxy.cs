@@ -53,9 +53,11 @@ namespace ImagePyramidServiceClient
             outbound = new Rendario.PyramidService.ServiceClient.ImagePyramidServiceClient(new InstanceContext(sink), binding, new EndpointAddress(remoteAddress));
             if (outbound.ClientCredentials != null)
                 outbound.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-            // Find returns the callback behavior added for duplex clients; raising its graph limit
-            // lets large callback payloads deserialize.
-            outbound.Endpoint.Behaviors.Find<CallbackBehaviorAttribute>().MaxItemsInObjectGraph = Int32.MaxValue;
+            // Find returns the callback behavior where the runtime adds one for duplex clients (Mono's
+            // adds none); raising its graph limit lets large callback payloads deserialize.
+            CallbackBehaviorAttribute callbackBehavior = outbound.Endpoint.Behaviors.Find<CallbackBehaviorAttribute>();
+            if (callbackBehavior != null)
+                callbackBehavior.MaxItemsInObjectGraph = Int32.MaxValue;
         }
 
         /// <summary>
