@@ -68,12 +68,13 @@ namespace Rendario.PyramidService.Stubs
             Log();
         }
 
+        // The Task members run on the calling thread, where OperationContext.Current is set.
         public Task<bool> PingAsync() => Task.FromResult(Ping());
-        public Task DrawImageToImagePyramidAsync(ImagePyramidDrawImageOptions options) => Task.Run(() => DrawImageToImagePyramid(options));
-        public Task ResizeImagePyramidAsync(ImagePyramidResizeOptions options) => Task.Run(() => ResizeImagePyramid(options));
-        public Task ImagePyramidUpdatedAsync(Guid guid) => Task.Run(() => ImagePyramidUpdated(guid));
-        public Task QuitAsync() => Task.Run(() => Quit());
-        public Task InitLoggingAsync(string logPath, string logNameSpec) => Task.Run(() => InitLogging(logPath, logNameSpec));
-        public Task SetLogLocationAsync(string logPath) => Task.Run(() => SetLogLocation(logPath));
+        public Task DrawImageToImagePyramidAsync(ImagePyramidDrawImageOptions options) { DrawImageToImagePyramid(options); return Task.CompletedTask; }
+        public Task ResizeImagePyramidAsync(ImagePyramidResizeOptions options) { ResizeImagePyramid(options); return Task.CompletedTask; }
+        public Task ImagePyramidUpdatedAsync(Guid guid) { ImagePyramidUpdated(guid); return Task.CompletedTask; }
+        public Task QuitAsync() { Quit(); return Task.CompletedTask; }
+        public Task InitLoggingAsync(string logPath, string logNameSpec) { InitLogging(logPath, logNameSpec); return Task.CompletedTask; }
+        public Task SetLogLocationAsync(string logPath) { SetLogLocation(logPath); return Task.CompletedTask; }
     }
 }
